@@ -3,17 +3,17 @@ using System.Collections;
 using System.Net;
 using System.Text;
 
-namespace CalleTec.Plugins
+namespace DorvaVik.Plugins
 {
     public class TESTPlugin : IPlugin
     {
-        public string Run(string str, string pageurl, string pagetype, Encoding encoding, CookieContainer cookies)
+        public string Run(string str, string pageurl, PageType pagetype, Encoding encoding, CookieCollection cookies)
         {
             // A null str concatenates as empty, so the result is just the prefix.
             return "我测试的" + str;
         }
 
-        public Hashtable Run(Hashtable ht, string pageurl, string pagetype, Encoding encoding, CookieContainer cookies)
+        public Hashtable Run(Hashtable ht, string pageurl, Encoding encoding, CookieCollection cookies)
         {
             // The title is replaced only when present with a non-null value; a missing key reads
             // as null, so no title entry is ever added.
