@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 
 namespace DorvaVik.Plugins
@@ -11,7 +12,7 @@ namespace DorvaVik.Plugins
         public static IPlugin CreatePlugin(string PluginName)
         {
             // Path is the program folder plus a Plugins subfolder; a missing file throws here.
-            Assembly LoadedAssembly = Assembly.LoadFrom(AppDomain.CurrentDomain.BaseDirectory + "Plugins\\" + PluginName);
+            Assembly LoadedAssembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", PluginName));
             IPlugin ReturnedPlugin = null;
 
             foreach (Type Tp in LoadedAssembly.GetTypes())
