@@ -7,12 +7,6 @@ using System.Net;
 using System.Text;
 using DorvaVik.Plugins;
 
-if (args.Length < 3)
-{
-    Console.Error.WriteLine("usage: example <plug-in file> <page url> <page type> [name=value ...]");
-    return 2;
-}
-
 IPlugin plugin = PluginFactory.CreatePlugin(args[0]);
 if (plugin == null)
 {
